@@ -43,8 +43,8 @@ namespace InfragisticsDataEntryTest
 
         private void PeopleGrid_RecordUpdating(object sender, RecordUpdatingEventArgs e)
         {
-            // The flag is set by KeyDown and consumed here, so one Escape cancels only the next
-            // pending update.
+            // KeyDown sets the flag on Escape and clears it on any other key, and it is consumed
+            // here, so an Escape cancels only an update that follows it with no key between.
             if (IsEscKeyPressed)
             {
                 // if ESC is pressed then cancel the update
@@ -66,10 +66,11 @@ namespace InfragisticsDataEntryTest
                 // Cells[0] is the Name field because it is declared first in the field layout.
                 CellValuePresenter valuePresenter = CellValuePresenter.FromCell(e.Record.Cells[0]);
                 valuePresenter.StartEditMode();
+                return;
             }
 
-            // NewRecord is set by RecordAdded, so this branch runs once for the first update of a
-            // freshly added row.
+            // NewRecord is set by RecordAdded, so this branch runs once for the first accepted
+            // update of a freshly added row.
             if (e.Record == NewRecord)
             {
                 XamDataGrid dp = sender as XamDataGrid;
@@ -111,8 +112,7 @@ namespace InfragisticsDataEntryTest
 
         private void XamDataGrid_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            if (e.Key.Equals(System.Windows.Input.Key.Escape))
-                IsEscKeyPressed = true;
+            IsEscKeyPressed = e.Key.Equals(System.Windows.Input.Key.Escape);
         }
 
         private void Gender_SelectedItemChanged(object sender, RoutedEventArgs e)
