@@ -71,7 +71,7 @@ namespace InfragisticsDataEntryTest
         }
         #endregion
 
-        #region InotifyPropertyChanged Implementation
+        #region INotifyPropertyChanged Implementation
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
